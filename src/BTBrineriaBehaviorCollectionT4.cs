@@ -150,12 +150,12 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 		{
 			case 18 :	//FinishIdleAction
 				// On the first tick of an action, its Init handler runs first. If Init returns
-				// Running, the Tick handler is skipped for this call, and the action's init flag
-				// stays true, so Init runs again on the next tick.
+				// Failure, the Tick handler is skipped and the action fails; otherwise the Tick
+				// handler runs in the same call.
 				if(init){
 					if(AIFFinishIdle != null) result = AIFFinishIdle(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitFinishIdleAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				// The precedence is: an explicitly set forward delegate, then the typed
 				// BABrineriaBehaviorCollection_BP method, then the agent's generic Tick. The generic
@@ -168,7 +168,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFGlobalBlockAllows != null) result = AIFGlobalBlockAllows(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitGlobalBlockAllowsAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFGlobalBlockAllows != null) result = ATFGlobalBlockAllows(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickGlobalBlockAllowsAction(sender);
@@ -178,7 +178,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFGoingToNext != null) result = AIFGoingToNext(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitGoingToNextAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFGoingToNext != null) result = ATFGoingToNext(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickGoingToNextAction(sender);
@@ -188,7 +188,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFHasNoPath != null) result = AIFHasNoPath(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitHasNoPathAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFHasNoPath != null) result = ATFHasNoPath(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickHasNoPathAction(sender);
@@ -198,7 +198,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFIdleForced != null) result = AIFIdleForced(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitIdleForcedAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFIdleForced != null) result = ATFIdleForced(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickIdleForcedAction(sender);
@@ -208,7 +208,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFInIdle != null) result = AIFInIdle(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitInIdleAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFInIdle != null) result = ATFInIdle(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickInIdleAction(sender);
@@ -218,7 +218,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFIsTraveling != null) result = AIFIsTraveling(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitIsTravelingAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFIsTraveling != null) result = ATFIsTraveling(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickIsTravelingAction(sender);
@@ -228,7 +228,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFMovementSpeedCheck != null) result = AIFMovementSpeedCheck(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitMovementSpeedCheckAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFMovementSpeedCheck != null) result = ATFMovementSpeedCheck(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickMovementSpeedCheckAction(sender);
@@ -238,7 +238,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFPathfind != null) result = AIFPathfind(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitPathfindAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFPathfind != null) result = ATFPathfind(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickPathfindAction(sender);
@@ -248,7 +248,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFSetPath != null) result = AIFSetPath(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitSetPathAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFSetPath != null) result = ATFSetPath(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickSetPathAction(sender);
@@ -258,7 +258,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFShouldIdle != null) result = AIFShouldIdle(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitShouldIdleAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFShouldIdle != null) result = ATFShouldIdle(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickShouldIdleAction(sender);
@@ -268,7 +268,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFSimulationDeltaNotExceeded != null) result = AIFSimulationDeltaNotExceeded(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitSimulationDeltaNotExceededAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFSimulationDeltaNotExceeded != null) result = ATFSimulationDeltaNotExceeded(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickSimulationDeltaNotExceededAction(sender);
@@ -278,7 +278,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFSpeedAllowsMovement != null) result = AIFSpeedAllowsMovement(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitSpeedAllowsMovementAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFSpeedAllowsMovement != null) result = ATFSpeedAllowsMovement(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickSpeedAllowsMovementAction(sender);
@@ -288,7 +288,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFStartIdle != null) result = AIFStartIdle(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitStartIdleAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFStartIdle != null) result = ATFStartIdle(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickStartIdleAction(sender);
@@ -298,7 +298,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 				if(init){
 					if(AIFWanderingNoInterruption != null) result = AIFWanderingNoInterruption(sender);
 					else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).InitWanderingNoInterruptionAction(sender);
-					if(result == B.BehaveResult.Running) break;
+					if(result == B.BehaveResult.Failure) break;
 					}
 				if(ATFWanderingNoInterruption != null) result = ATFWanderingNoInterruption(sender);
 				else if(sender.ActiveAgent is BABrineriaBehaviorCollection_BP) result = ((BABrineriaBehaviorCollection_BP)sender.ActiveAgent).TickWanderingNoInterruptionAction(sender);
