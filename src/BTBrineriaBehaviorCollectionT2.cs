@@ -1215,9 +1215,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                     return BehaveResult.Success;
                 }
                 // After a success, the next step is tried in the same tick by recursing, so steps
-                // that succeed at once chain without waiting. Index 2 (StartMovement) has no case
-                // here. After it succeeds, the sequence returns Running and BlockSpot starts on
-                // the next tick.
+                // that succeed at once chain without waiting.
                 switch (idx5 - 1)
                 {
                     case 0:
@@ -1225,6 +1223,10 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                         return Tick5(sender);
                     }
                     case 1:
+                    {
+                        return Tick5(sender);
+                    }
+                    case 2:
                     {
                         return Tick5(sender);
                     }
