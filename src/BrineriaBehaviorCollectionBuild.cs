@@ -665,8 +665,8 @@ public class BLBrineriaBehaviorCollection
 
 	/// <summary>
 	/// Builds profwanderer (T0), job (T1) and wanderermecanim (T4) with the collection. Any other
-	/// type goes to the IAgent overload without the collection, so it is dropped. For example,
-	/// wanderer gives T3 with a null collection, and Unknown gives null.
+	/// type goes to the IAgent overload with the collection. For example, wanderer gives T3 with
+	/// the collection, and Unknown gives null.
 	/// </summary>
 	public static Tree InstantiateTree(TreeType treeType, BABrineriaBehaviorCollection_BP agent, ICollection collection)
 	{
@@ -685,7 +685,7 @@ public class BLBrineriaBehaviorCollection
 				return new BTBrineriaBehaviorCollectionT4(agent, collection);
 			// The cast to IAgent is needed. Without it, overload resolution would pick this method
 			// again and recurse forever.
-			return BLBrineriaBehaviorCollection.InstantiateTree(treeType, (IAgent)agent);
+			return BLBrineriaBehaviorCollection.InstantiateTree(treeType, (IAgent)agent, collection);
 		}
 		// Only the profwanderer case reaches this line.
 		return new BTBrineriaBehaviorCollectionT0(agent, collection);
@@ -697,8 +697,8 @@ public class BLBrineriaBehaviorCollection
 	}
 
 	/// <summary>
-	/// Only fishing builds T2 with the collection. Other types go to the IAgent overload without
-	/// the collection, so for example wanderer gives T3 and Unknown gives null.
+	/// Only fishing builds T2 itself. Other types go to the IAgent overload with the collection, so
+	/// for example wanderer gives T3 and Unknown gives null.
 	/// </summary>
 	public static Tree InstantiateTree(TreeType treeType, BABrineriaBehaviorCollection_Fishing agent, ICollection collection)
 	{
@@ -707,8 +707,8 @@ public class BLBrineriaBehaviorCollection
 		{
 			return new BTBrineriaBehaviorCollectionT2(agent, collection);
 		}
-		// The IAgent cast avoids calling this overload again. The collection is not forwarded.
-		return BLBrineriaBehaviorCollection.InstantiateTree(treeType, (IAgent)agent);
+		// The IAgent cast avoids calling this overload again.
+		return BLBrineriaBehaviorCollection.InstantiateTree(treeType, (IAgent)agent, collection);
 	}
 
 	public static Tree InstantiateTree(TreeType treeType, IAgent agent)

@@ -39,4 +39,12 @@ public class FactoryTests
 		Assert.Same(collection, BLBrineriaBehaviorCollection.InstantiateTree(TreeType.fishing, new RecordingFishingAgent(), collection).ActiveCollection);
 		Assert.Same(collection, BLBrineriaBehaviorCollection.InstantiateTree(TreeType.wanderer, new PlainAgent(), collection).ActiveCollection);
 	}
+
+	[Fact]
+	public void TypedAgentsHandTheCollectionOnForTypesTheyDoNotBuild()
+	{
+		Collection collection = new Collection();
+		Assert.Same(collection, BLBrineriaBehaviorCollection.InstantiateTree(TreeType.wanderer, new RecordingAgent(), collection).ActiveCollection);
+		Assert.Same(collection, BLBrineriaBehaviorCollection.InstantiateTree(TreeType.job, new RecordingFishingAgent(), collection).ActiveCollection);
+	}
 }
