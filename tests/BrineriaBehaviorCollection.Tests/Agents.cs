@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Behave.Runtime;
 
 // The caller's side: the game subclasses the agents and hands them, with its collection, to the
@@ -24,6 +25,16 @@ public class RecordingAgent : BABrineriaBehaviorCollection_BP
 		Resets.Add(Name(sender));
 	}
 
+	/// <summary>
+	/// One action of its own: what StartJob's Init answers.
+	/// </summary>
+	public BehaveResult StartJobInit = BehaveResult.Success;
+
+	public override BehaveResult InitStartJobAction(Tree sender)
+	{
+		return StartJobInit;
+	}
+
 	public static string Name(Tree sender)
 	{
 		return ((BLBrineriaBehaviorCollection.ActionType)sender.ActiveID).ToString();
@@ -31,7 +42,7 @@ public class RecordingAgent : BABrineriaBehaviorCollection_BP
 
 	public static BehaveResult Record(Tree sender, List<string> ran, Dictionary<BLBrineriaBehaviorCollection.ActionType, BehaveResult> results)
 	{
-		ran.Add(Name(sender) + (sender.ActiveFloatParameter != 0 ? " " + sender.ActiveFloatParameter : ""));
+		ran.Add(Name(sender) + (sender.ActiveFloatParameter != 0 ? " " + sender.ActiveFloatParameter.ToString(CultureInfo.InvariantCulture) : ""));
 		BehaveResult result;
 		return results.TryGetValue((BLBrineriaBehaviorCollection.ActionType)sender.ActiveID, out result) ? result : BehaveResult.Success;
 	}
@@ -55,7 +66,7 @@ public class RecordingFishingAgent : BABrineriaBehaviorCollection_Fishing
 }
 
 /// <summary>
-/// An agent of neither typed class.
+/// An agent of neither typed class: the trees bind its action methods by name.
 /// </summary>
 public class PlainAgent : IAgent
 {
@@ -69,5 +80,21 @@ public class PlainAgent : IAgent
 
 	public void Reset(Tree sender)
 	{
+	}
+
+	public BehaveResult TickShouldDoJobAction(Tree sender)
+	{
+		Ran.Add("own ShouldDoJob");
+		return BehaveResult.Success;
+	}
+
+	private void ResetShouldDoJobAction(Tree sender)
+	{
+		Ran.Add("own reset ShouldDoJob");
+	}
+
+	private BehaveResult InitStartJobAction(Tree sender)
+	{
+		return BehaveResult.Failure;
 	}
 }
