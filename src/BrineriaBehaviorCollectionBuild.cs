@@ -670,8 +670,7 @@ public class BLBrineriaBehaviorCollection
 	/// </summary>
 	public static Tree InstantiateTree(TreeType treeType, BABrineriaBehaviorCollection_BP agent, ICollection collection)
 	{
-		BLBrineriaBehaviorCollection.TreeType l = treeType;
-		switch (l)
+		switch (treeType)
 		{
 		// Leaves the switch, and the return after it builds T0.
 		case BLBrineriaBehaviorCollection.TreeType.profwanderer:
@@ -681,7 +680,7 @@ public class BLBrineriaBehaviorCollection
 		default:
 			// wanderermecanim is tested here instead of having its own case; the result is the
 			// same as a case label.
-			if (l == BLBrineriaBehaviorCollection.TreeType.wanderermecanim)
+			if (treeType == BLBrineriaBehaviorCollection.TreeType.wanderermecanim)
 				return new BTBrineriaBehaviorCollectionT4(agent, collection);
 			// The cast to IAgent is needed. Without it, overload resolution would pick this method
 			// again and recurse forever.
@@ -702,8 +701,7 @@ public class BLBrineriaBehaviorCollection
 	/// </summary>
 	public static Tree InstantiateTree(TreeType treeType, BABrineriaBehaviorCollection_Fishing agent, ICollection collection)
 	{
-		BLBrineriaBehaviorCollection.TreeType l = treeType;
-		if (l == BLBrineriaBehaviorCollection.TreeType.fishing)
+		if (treeType == BLBrineriaBehaviorCollection.TreeType.fishing)
 		{
 			return new BTBrineriaBehaviorCollectionT2(agent, collection);
 		}
@@ -722,8 +720,7 @@ public class BLBrineriaBehaviorCollection
 	/// </summary>
 	public static Tree InstantiateTree(TreeType treeType, IAgent agent, ICollection collection)
 	{
-		BLBrineriaBehaviorCollection.TreeType l = treeType;
-		switch (l)
+		switch (treeType)
 		{
 		case BLBrineriaBehaviorCollection.TreeType.profwanderer:
 			return new BTBrineriaBehaviorCollectionT0(agent, collection);
