@@ -92,7 +92,7 @@ public class BTBrineriaBehaviorCollectionT0 : Tree
 	/// <param name="agent">A behavior pack agent.</param>
 	/// <param name="collection">A collection</param>
 	internal BTBrineriaBehaviorCollectionT0(BABrineriaBehaviorCollection_BP agent, ICollection collection)
-		: this((IAgent)agent, collection, false)
+		: this(agent, collection, false)
 	{ }
 
 	static int[] sa = new int[] { 13, 15, 18, 21, 22, 24, 25, 26, 27, 30, 32, 33, 34, 36, 37, 39, 41, 42, 44 };

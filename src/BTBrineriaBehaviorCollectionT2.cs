@@ -114,7 +114,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     /// The typed agent is already reached by the type checks in TickAgent and ResetAgent, so
     /// reflection is turned off here. The IAgent overload turns it on.
     /// </summary>
-    internal BTBrineriaBehaviorCollectionT2 (BABrineriaBehaviorCollection_Fishing agent, ICollection collection) : this((IAgent)agent, collection, false)
+    internal BTBrineriaBehaviorCollectionT2 (BABrineriaBehaviorCollection_Fishing agent, ICollection collection) : this(agent, collection, false)
     {
     }
     

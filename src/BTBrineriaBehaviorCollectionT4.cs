@@ -82,7 +82,7 @@ public class BTBrineriaBehaviorCollectionT4 : Tree
 	{
 	}
 
-	internal BTBrineriaBehaviorCollectionT4(BABrineriaBehaviorCollection_BP agent, B.ICollection collection) : this((IAgent)agent, collection, false)
+	internal BTBrineriaBehaviorCollectionT4(BABrineriaBehaviorCollection_BP agent, B.ICollection collection) : this(agent, collection, false)
 	{
 	}
 
