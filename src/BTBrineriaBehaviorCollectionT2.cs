@@ -154,7 +154,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
         this.ActiveData = data;
         this.LastTickTime = Resources.Time;
         
-        BehaveResult __result = Tick5(sender);
+        BehaveResult result = Tick5(sender);
         this.ActiveData = null;
         this.ActiveAgent = null;
         this.TickActive = false;
@@ -166,7 +166,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
             Reset(agent, sender, data);
         }
         
-        return __result;
+        return result;
     }
     
     /// <summary>
@@ -200,7 +200,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         // Success is the default, so an action with no init hook and no typed agent passes its
         // init step and goes on to tick.
-        BehaveResult __result = BehaveResult.Success;
+        BehaveResult result = BehaveResult.Success;
         this.ActiveID = id;
         this.TickInit = init;
         this.ActiveStringParameter = stringParameter;
@@ -215,14 +215,14 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFBlockSpot != null)
                     {
-                        __result = AIFBlockSpot(sender);
+                        result = AIFBlockSpot(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitBlockSpotAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitBlockSpotAction(sender);
                     }
                     
                     // Failure at init stops the action at once. Running or Success from init falls
                     // through to the tick step in the same call.
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -230,12 +230,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFBlockSpot != null)
                 {
-                    __result = ATFBlockSpot(sender);
+                    result = ATFBlockSpot(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickBlockSpotAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickBlockSpotAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -246,12 +246,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFCalculatePath != null)
                     {
-                        __result = AIFCalculatePath(sender);
+                        result = AIFCalculatePath(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitCalculatePathAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitCalculatePathAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -259,12 +259,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFCalculatePath != null)
                 {
-                    __result = ATFCalculatePath(sender);
+                    result = ATFCalculatePath(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickCalculatePathAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickCalculatePathAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -275,12 +275,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFEnableSpot != null)
                     {
-                        __result = AIFEnableSpot(sender);
+                        result = AIFEnableSpot(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitEnableSpotAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitEnableSpotAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -288,12 +288,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFEnableSpot != null)
                 {
-                    __result = ATFEnableSpot(sender);
+                    result = ATFEnableSpot(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickEnableSpotAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickEnableSpotAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -304,12 +304,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFFindSpot != null)
                     {
-                        __result = AIFFindSpot(sender);
+                        result = AIFFindSpot(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFindSpotAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFindSpotAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -317,12 +317,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFFindSpot != null)
                 {
-                    __result = ATFFindSpot(sender);
+                    result = ATFFindSpot(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFindSpotAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFindSpotAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -333,12 +333,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFFinishFishing != null)
                     {
-                        __result = AIFFinishFishing(sender);
+                        result = AIFFinishFishing(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFinishFishingAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFinishFishingAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -346,12 +346,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFFinishFishing != null)
                 {
-                    __result = ATFFinishFishing(sender);
+                    result = ATFFinishFishing(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFinishFishingAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFinishFishingAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -362,12 +362,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFFinishMovement != null)
                     {
-                        __result = AIFFinishMovement(sender);
+                        result = AIFFinishMovement(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFinishMovementAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFinishMovementAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -375,12 +375,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFFinishMovement != null)
                 {
-                    __result = ATFFinishMovement(sender);
+                    result = ATFFinishMovement(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFinishMovementAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFinishMovementAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -391,12 +391,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFFish != null)
                     {
-                        __result = AIFFish(sender);
+                        result = AIFFish(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFishAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitFishAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -404,12 +404,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFFish != null)
                 {
-                    __result = ATFFish(sender);
+                    result = ATFFish(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFishAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickFishAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -420,12 +420,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFStartFishing != null)
                     {
-                        __result = AIFStartFishing(sender);
+                        result = AIFStartFishing(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitStartFishingAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitStartFishingAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -433,12 +433,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFStartFishing != null)
                 {
-                    __result = ATFStartFishing(sender);
+                    result = ATFStartFishing(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickStartFishingAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickStartFishingAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -449,12 +449,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFStartMovement != null)
                     {
-                        __result = AIFStartMovement(sender);
+                        result = AIFStartMovement(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitStartMovementAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitStartMovementAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -462,12 +462,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFStartMovement != null)
                 {
-                    __result = ATFStartMovement(sender);
+                    result = ATFStartMovement(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickStartMovementAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickStartMovementAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -479,12 +479,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 {
                     if (this.AIFMove != null)
                     {
-                        __result = AIFMove(sender);
+                        result = AIFMove(sender);
                     } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                        __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitMoveAction(sender);
+                        result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).InitMoveAction(sender);
                     }
                     
-                    if (__result == BehaveResult.Failure)
+                    if (result == BehaveResult.Failure)
                     {
                         break;
                     }
@@ -492,12 +492,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 
                 if (this.ATFMove != null)
                 {
-                    __result = ATFMove(sender);
+                    result = ATFMove(sender);
                 } else if (sender.ActiveAgent is BABrineriaBehaviorCollection_Fishing) {
-                    __result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickMoveAction(sender);
+                    result = ((BABrineriaBehaviorCollection_Fishing)sender.ActiveAgent).TickMoveAction(sender);
                 } else
                 {
-                    __result = sender.ActiveAgent.Tick(sender);
+                    result = sender.ActiveAgent.Tick(sender);
                 }
                 
                 break;
@@ -508,7 +508,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
             default: 
             { 
                 Resources.LogError("Tree evaluation error: Invalid ID: " + id); 
-                __result = BehaveResult.Failure; 
+                result = BehaveResult.Failure; 
                 break; 
             } 
         } 
@@ -517,7 +517,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
         this.ActiveID = 45;
         this.ActiveStringParameter = string.Empty;
         this.ActiveFloatParameter = 0;
-        return __result;
+        return result;
     }
     
     /// <summary>
@@ -920,14 +920,14 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
         // for this action.
         rst0 = true;
         SetActiveComponent(0);
-        BehaveResult __result = sender.TickAgent(16, init0, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(16, init0, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 16;
         
         // While the action is Running, later ticks skip its init step. Any finished result re-arms
         // init for the next run.
-        init0 = __result != BehaveResult.Running;
+        init0 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -969,12 +969,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst1 = true;
         SetActiveComponent(1);
-        BehaveResult __result = sender.TickAgent(11, init1, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(11, init1, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 11;
         
-        init1 = __result != BehaveResult.Running;
+        init1 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1011,12 +1011,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult __result = sender.TickAgent(28, init2, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(28, init2, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 28;
         
-        init2 = __result != BehaveResult.Running;
+        init2 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1053,12 +1053,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult __result = sender.TickAgent(14, init3, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(14, init3, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 14;
         
-        init3 = __result != BehaveResult.Running;
+        init3 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1094,12 +1094,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst4 = true;
         SetActiveComponent(4);
-        BehaveResult __result = sender.TickAgent(19, init4, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(19, init4, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 19;
         
-        init4 = __result != BehaveResult.Running;
+        init4 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1142,57 +1142,57 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult __result;
+        BehaveResult result;
         switch (idx5)
         {
             case 0:
             {
-                __result = Tick0(sender);
+                result = Tick0(sender);
                 break;
             }
             case 1:
             {
-                __result = Tick6(sender);
+                result = Tick6(sender);
                 break;
             }
             case 2:
             {
-                __result = Tick7(sender);
+                result = Tick7(sender);
                 break;
             }
             case 3:
             {
-                __result = Tick1(sender);
+                result = Tick1(sender);
                 break;
             }
             case 4:
             {
-                __result = Tick2(sender);
+                result = Tick2(sender);
                 break;
             }
             case 5:
             {
-                __result = Tick3(sender);
+                result = Tick3(sender);
                 break;
             }
             case 6:
             {
-                __result = Tick4(sender);
+                result = Tick4(sender);
                 break;
             }
             case 7:
             {
-                __result = Tick8(sender);
+                result = Tick8(sender);
                 break;
             }
             case 8:
             {
-                __result = Tick9(sender);
+                result = Tick9(sender);
                 break;
             }
             case 9:
             {
-                __result = Tick10(sender);
+                result = Tick10(sender);
                 break;
             }
             // Unreachable while idx5 stays between 0 and 9. It treats an out-of-range index as a
@@ -1203,7 +1203,7 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
                 return BehaveResult.Success;
             }
         }
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1304,12 +1304,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst6 = true;
         SetActiveComponent(6);
-        BehaveResult __result = sender.TickAgent(12, init6, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(12, init6, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 12;
         
-        init6 = __result != BehaveResult.Running;
+        init6 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1345,12 +1345,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst7 = true;
         SetActiveComponent(7);
-        BehaveResult __result = sender.TickAgent(43, init7, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(43, init7, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 43;
         
-        init7 = __result != BehaveResult.Running;
+        init7 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1386,12 +1386,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst8 = true;
         SetActiveComponent(8);
-        BehaveResult __result = sender.TickAgent(40, init8, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(40, init8, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 40;
         
-        init8 = __result != BehaveResult.Running;
+        init8 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1427,12 +1427,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst9 = true;
         SetActiveComponent(9);
-        BehaveResult __result = sender.TickAgent(20, init9, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(20, init9, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 20;
         
-        init9 = __result != BehaveResult.Running;
+        init9 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
@@ -1468,12 +1468,12 @@ public class BTBrineriaBehaviorCollectionT2 : Tree
     {
         rst10 = true;
         SetActiveComponent(10);
-        BehaveResult __result = sender.TickAgent(17, init10, sender, string.Empty, 0);
+        BehaveResult result = sender.TickAgent(17, init10, sender, string.Empty, 0);
         sender.LastTickedAction = sender.LastTicked = 17;
         
-        init10 = __result != BehaveResult.Running;
+        init10 = result != BehaveResult.Running;
         
-        switch (__result)
+        switch (result)
         {
             case BehaveResult.Success:
             {
