@@ -107,7 +107,10 @@ public class BTBrineriaBehaviorCollectionT3 : Tree
     /// <summary>
     /// Holds the same action ids as the constants above, in the same ascending order.
     /// </summary>
-    private static int[] sa = new int[]{13, 18, 21, 22, 24, 25, 26, 27, 32, 33, 37, 39, 41, 44};
+    private static int[] sa = new int[]{ID_ContinueIdlingAction, ID_FinishIdleAction, ID_GlobalBlockAllowsAction,
+        ID_GoingToNextAction, ID_IdleForcedAction, ID_IdleNoInterruptAction, ID_InIdleAction, ID_IsTravelingAction,
+        ID_PathfindingAction, ID_PreparePathAction, ID_ShouldIdleAction, ID_SpeedAllowsMovementAction,
+        ID_StartIdleAction, ID_WanderingNoInterruptionAction};
 	public override Type LibraryActions { get { return typeof(BLBrineriaBehaviorCollection.ActionType); } }
 	public override string Name { get { return "wanderer"; } }
 	public override string ToString() { return Name; }
